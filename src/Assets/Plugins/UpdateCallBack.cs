@@ -1,0 +1,7 @@
+namespace Assets.Plugins
+{
+    /// <summary>
+    /// Raised when the update process finishes.
+    /// </summary>
+    public delegate void UpdateFinish();
+}
