@@ -301,3 +301,39 @@ public class TssSdtDouble
 }
 
 #endregion
+
+/// <summary>
+/// Keys and ring positions for the slots above. A value is kept XORed with a byte key repeated
+/// over all of its bytes, so the same call with the same key gives it back.
+/// </summary>
+public class TssSdtDataTypeFactory
+{
+    const int cs_value_array_size = 3;
+
+    public static int GetValueArraySize()
+    {
+        return cs_value_array_size;
+    }
+
+    public static int GetRandomValueIndex()
+    {
+        return System.Random.Shared.Next();
+    }
+
+    public static byte GetByteXORKey()
+    {
+        return (byte)System.Random.Shared.Next(256);
+    }
+
+    public static float GetFloatXORValue(float v, byte key)
+    {
+        int bits = System.BitConverter.SingleToInt32Bits(v) ^ (key * 0x01010101);
+        return System.BitConverter.Int32BitsToSingle(bits);
+    }
+
+    public static double GetDoubleXORValue(double v, byte key)
+    {
+        long bits = System.BitConverter.DoubleToInt64Bits(v) ^ (key * 0x0101010101010101L);
+        return System.BitConverter.Int64BitsToDouble(bits);
+    }
+}
