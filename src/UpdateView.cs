@@ -10,7 +10,7 @@ public class UpdateView
     private static UpdateView instance = null;
     private GameObject _bottomGameObject;
 
-    private int _currentStatu = 0;
+    private int _currentStatus = 0;
 
 
     private Button _leftChestButton;
@@ -20,7 +20,7 @@ public class UpdateView
     public UnityEngine.GameObject button {get;private set;}
     private int curBytes;
     private UnityEngine.WWW curWWW;
-    private int dowlodSize;
+    private int downloadSize;
     public UILabel labelLoading;
     public UnityEngine.GameObject obj;
     private UILabel percentLabel;
@@ -146,7 +146,7 @@ public class UpdateView
 
     /// <summary>
     /// While the button is held, the state alternates between 3 and 4 on each press. Releasing it
-    /// sends 0 to the animator but leaves _currentStatu as it is, so the next press continues the
+    /// sends 0 to the animator but leaves _currentStatus as it is, so the next press continues the
     /// alternation.
     /// </summary>
     private void OnLeftChestButtonClick(GameObject go, bool pressed)
@@ -158,14 +158,14 @@ public class UpdateView
 
         if(pressed)
         {
-            if(_currentStatu == 3)
+            if(_currentStatus == 3)
             {
-                _currentStatu = 4;
+                _currentStatus = 4;
                 _loadAnimationModel.GetComponentInChildren<Animator>().SetInteger("State", 4);
             }
             else
             {
-                _currentStatu = 3;
+                _currentStatus = 3;
                 _loadAnimationModel.GetComponentInChildren<Animator>().SetInteger("State", 3);
             }
         }
@@ -175,7 +175,7 @@ public class UpdateView
         }
     }
 
-    private void ResetModelStatu()
+    private void ResetModelStatus()
     {
         if (_loadAnimationModel != null)
         {
@@ -194,14 +194,14 @@ public class UpdateView
         }
         if (pressed)
         {
-            if (_currentStatu == 3)
+            if (_currentStatus == 3)
             {
-                _currentStatu = 4;
+                _currentStatus = 4;
                 _loadAnimationModel.GetComponentInChildren<Animator>().SetInteger("State", 4);
             }
             else
             {
-                _currentStatu = 3;
+                _currentStatus = 3;
                 _loadAnimationModel.GetComponentInChildren<Animator>().SetInteger("State", 3);
             }
         }
@@ -258,7 +258,7 @@ public class UpdateView
         this.labelLoading.gameObject.SetActive(true);
 
         this.sizeLabel.gameObject.SetActive(true);
-        sizeLabel.text =LanguageManager.GetWord("UpdateView.DownloadSize")+ getBytesDes(this.dowlodSize);
+        sizeLabel.text =LanguageManager.GetWord("UpdateView.DownloadSize")+ getBytesDes(this.downloadSize);
         this.percentLabel.gameObject.SetActive(true);
         percentLabel.text =LanguageManager.GetWord("UpdateView.Precent")+ "0.00%";
     }
@@ -271,8 +271,8 @@ public class UpdateView
     {
         if (this.obj != null && this.curWWW != null)
         {
-            int allsize = this.dowlodSize;
-            allsize += (int)((float)this.curBytes * (this.curWWW.progress));
+            int allsize = this.downloadSize;
+            allsize += (int)(this.curBytes * this.curWWW.progress);
 
             // totalSize is set only by setSize; if it is still 0, per is infinite or NaN.
             float per = allsize / totalSize;
@@ -295,7 +295,7 @@ public class UpdateView
     public void SetInitDownLoad(int downloadedSize, int totalDownloadSize)
     {
         // totalDownloadSize 0 makes the division infinite or NaN.
-        float per = Mathf.Round((float)downloadedSize / (float)totalDownloadSize * 100);
+        float per = Mathf.Round((float)downloadedSize / totalDownloadSize * 100);
         this.percentLabel.text =LanguageManager.GetWord("UpdateView.Precent")+ per + "%";
         this.slider.value = per / 100.0f;
         this.sizeLabel.text = LanguageManager.GetWord("UpdateView.DownloadSize")+this.getBytesDes(downloadedSize);
@@ -305,7 +305,7 @@ public class UpdateView
     {
         if (threadDownload.totalSize > 0)
         {
-            float per = Mathf.Round((float)threadDownload.downloadSize / (float)threadDownload.totalSize * 100);
+            float per = Mathf.Round((float)threadDownload.downloadSize / threadDownload.totalSize * 100);
 
             this.percentLabel.text =LanguageManager.GetWord("UpdateView.Precent")+ per + "%";
             this.slider.value = per / 100.0f;
@@ -335,7 +335,7 @@ public class UpdateView
     /// </summary>
     public void SetDownLoading(UnityEngine.WWW www, int bytes)
     {
-        this.dowlodSize += this.curBytes;
+        this.downloadSize += this.curBytes;
         this.curWWW = www;
         this.curBytes = bytes;
 
