@@ -164,22 +164,22 @@ namespace Assets.Plugins.SDKManager
 		{
 			// msg is a flat list of name and value pairs, e.g. "FUNC_logout", "true",
 			// "FUNC_showBBS", "false" joined by SeparatorChar, so it needs an even item count.
-			string[] suppurtFuncs = msg.Split (UnionAndroidSdkCallback.SeparatorChar);
-			for(int i =0;i < suppurtFuncs.Length;i+=2)
+			string[] supportFuncs = msg.Split (UnionAndroidSdkCallback.SeparatorChar);
+			for(int i =0;i < supportFuncs.Length;i+=2)
 			{
-				string functionName = suppurtFuncs[i];
-				string isSupport = suppurtFuncs[i+1];
+				string functionName = supportFuncs[i];
+				string isSupport = supportFuncs[i+1];
 				// Only the exact lowercase "true" counts as supported.
-				bool suppurt = isSupport == "true"?true:false;
+				bool supported = isSupport == "true";
 				if(_supportFunction.ContainsKey(functionName))
 				{
-					_supportFunction[functionName] = suppurt;
+					_supportFunction[functionName] = supported;
 				}
 				else
 				{
 					// Names the kit reports but that were not listed in InitSupportFunction are
 					// kept too.
-					_supportFunction.Add(functionName,suppurt);
+					_supportFunction.Add(functionName,supported);
 				}
 			}
 		}
