@@ -108,7 +108,7 @@ namespace Assets.Plugins.SDKManager
 		private bool SendDataToSvr(TssSdk.AntiDataInfo info) {
 			byte[] t = new byte[info.anti_data_len];
 			// Copies anti_data_len bytes from the native buffer into a managed array.
-			Marshal.Copy (info.anti_data, t, 0, (int)info.anti_data_len);
+			Marshal.Copy (info.anti_data, t, 0, info.anti_data_len);
 			return DoSendDataToSvr(t, info.anti_data_len);
 		}
 
