@@ -22,8 +22,7 @@ public class TssSdtByteSlot
     {
         CollectSlot(slot);
 
-        TssSdtByteSlot new_slot = new TssSdtByteSlot();
-        return new_slot;
+        return new TssSdtByteSlot();
     }
 
     static private void CollectSlot(TssSdtByteSlot slot)
@@ -90,8 +89,7 @@ public class TssSdtFloatSlot
     {
         CollectSlot(slot);
 
-        TssSdtFloatSlot new_slot = new TssSdtFloatSlot();
-        return new_slot;
+        return new TssSdtFloatSlot();
     }
 
     static private void CollectSlot(TssSdtFloatSlot slot)
@@ -149,8 +147,7 @@ public class TssSdtDoubleSlot
     {
         CollectSlot(slot);
 
-        TssSdtDoubleSlot new_slot = new TssSdtDoubleSlot();
-        return new_slot;
+        return new TssSdtDoubleSlot();
     }
 
     static private void CollectSlot(TssSdtDoubleSlot slot)
